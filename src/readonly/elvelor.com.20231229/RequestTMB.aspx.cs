@@ -9,9 +9,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.Services;
 using System.Web.Configuration;
 using System.Web.Script.Serialization;
-using FT.WEBSERVICE;
 using FT;
-using MarketConnect;
 using System.Security.Cryptography;
 using System.DirectoryServices;
 
