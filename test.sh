@@ -14,9 +14,9 @@ check() {
 }
 answer() { curl -s -o /dev/null -w '%{http_code} %header{location}' "$URL/$1"; }
 
-check "redirect to TMB" "$(answer 'RequestTMB.aspx?TMBUrl=https://bank.example/login&MD=M1&PID=P2&AMT=100.50&CRN=THB&RU=https://shop.example/back')" \
-    "302 https://bank.example/login?Action.ShoppingMallOnlineShareTrading.Login=Y&BankId=TMB&MD=M1&PID=P2&AMT=100.50&ITC=&CRN=THB&PRN=&CG=&USER_LANG_ID=&UserType=&AppType=&RU=https://shop.example/back"
-check "failure goes to Error.aspx" "$(answer 'RequestTMB.aspx?TMBUrl=https://bank.example/login&MD=a%0d%0ab')" "302 /Error.aspx"
+check "redirect to TMB" "$(answer 'RequestTMB.aspx?TMBUrl=https://bank.example/login&MD=M1&PID=P2&AMT=100.50&CRN=THB&RU=https://shop.example/back%3Forder%3D7%26step%3D2')" \
+    "302 https://bank.example/login?Action.ShoppingMallOnlineShareTrading.Login=Y&BankId=TMB&MD=M1&PID=P2&AMT=100.50&ITC=&CRN=THB&PRN=&CG=&USER_LANG_ID=&UserType=&AppType=&RU=https%3a%2f%2fshop.example%2fback%3forder%3d7%26step%3d2"
+check "other site goes to Error.aspx" "$(answer 'RequestTMB.aspx?TMBUrl=https://other.example/login')" "302 /Error.aspx"
 check "Error.aspx opens" "$(answer Error.aspx)" "200 "
 check "failure is logged" "$(grep -c 'RequestTMB.aspx.Page_Load.*Exception' "$LOG"/*.log)" 1
 

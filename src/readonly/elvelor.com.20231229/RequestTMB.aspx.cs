@@ -31,6 +31,8 @@ public partial class RequestTMB : FT.BasePageUI
             if (!Page.IsPostBack)
             {
                 sUrl = Convert.ToString(Request.QueryString["TMBUrl"]);
+                if (sUrl != WebConfigurationManager.AppSettings["TMBUrl"])
+                    throw new HttpException(403, "TMBUrl is not allowed");
                 sUrl = sUrl + "?Action.ShoppingMallOnlineShareTrading.Login=Y";
                 sUrl = sUrl + "&BankId=TMB";
                 sUrl = sUrl + "&MD=" + Convert.ToString(Request.QueryString["MD"]);
@@ -43,7 +45,7 @@ public partial class RequestTMB : FT.BasePageUI
                 sUrl = sUrl + "&USER_LANG_ID=" + Convert.ToString(Request.QueryString["USER_LANG_ID"]);
                 sUrl = sUrl + "&UserType=" + Convert.ToString(Request.QueryString["UserType"]);
                 sUrl = sUrl + "&AppType=" + Convert.ToString(Request.QueryString["AppType"]);
-                sUrl = sUrl + "&RU=" + Convert.ToString(Request.QueryString["RU"]);
+                sUrl = sUrl + "&RU=" + HttpUtility.UrlEncode(Convert.ToString(Request.QueryString["RU"]));
 
                 Response.Redirect(sUrl, false);
             }
